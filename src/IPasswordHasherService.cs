@@ -1,0 +1,5 @@
+public interface IPasswordHasherService
+{
+    byte[] Hash(string password);
+    bool Verify(string password, byte[] hash);
+}

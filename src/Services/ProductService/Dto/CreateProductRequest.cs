@@ -1,0 +1,3 @@
+namespace LanroNia.Services.ProductService.Dto
+{
+}

@@ -1,0 +1,9 @@
+using LanroNia.Models;
+
+namespace LanroNia.Services.ProductService
+{
+    public interface IVATCodesService
+    {
+        public IEnumerable<Vatcode> GetVATCodes();
+    }
+}
