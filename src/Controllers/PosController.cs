@@ -1,13 +1,8 @@
-using LanroNia.Data.Model; 
 using DocumentFormat.OpenXml.Wordprocessing;
 using LanroNia.Data.Repositories;
-using LanroNia.Helpers;
 using LanroNia.Models;
-using LanroNia.Models.DTO_s;
-using LanroNia.Models.DTO_s.Customer;
 using LanroNia.Models.DTO_s.ImportTables;
 using LanroNia.Models.DTO_s.Item;
-using LanroNia.Models.VM;
 using LanroNia.Services;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;

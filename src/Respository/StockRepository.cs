@@ -1,5 +1,6 @@
 using LanroNia.Data;
 using LanroNia.Models;
+using Microsoft.EntityFrameworkCore;
 
 
 namespace LanroNia.Respository
@@ -99,5 +100,34 @@ namespace LanroNia.Respository
         }
 
         //insert stock end
+
+        public async Task<IEnumerable<Stock>> GetStocks()
+        {
+            return await _context.Stocks.ToListAsync();
+        }
+
+        public async Task<Stock> GetStock(int id)
+        {
+            return await _context.Stocks.FindAsync((long)id);
+        }
+
+        public async Task UpdateStock(int id, Stock dto)
+        {
+            var stock = await _context.Stocks.FindAsync((long)id);
+            if (stock == null) return;
+
+            dto.Id = stock.Id;
+            _context.Entry(stock).CurrentValues.SetValues(dto);
+            await _context.SaveChangesAsync();
+        }
+
+        public async Task DeleteStock(int id)
+        {
+            var stock = await _context.Stocks.FindAsync((long)id);
+            if (stock == null) return;
+
+            _context.Stocks.Remove(stock);
+            await _context.SaveChangesAsync();
+        }
     }
 }

@@ -1,6 +1,5 @@
 using LanroNia.Data;
 using LanroNia.Models;
-using LanroNia.Services.TenantService.Contract;
 using Microsoft.Data.SqlClient;
 using Dapper;
 using System.Data;

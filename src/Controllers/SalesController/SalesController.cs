@@ -31,7 +31,7 @@ namespace LanroNia.Controllers.SalesController
         [HttpGet("{id}")]
         public async Task<ActionResult<Sale>> GetSale(long id)
         {
-            var sale = await _context.Sales.FindAsync(id);
+            var sale = await _context.Sales.FirstOrDefaultAsync(e => e.Cuid == id);
 
             if (sale == null)
             {
@@ -87,7 +87,7 @@ namespace LanroNia.Controllers.SalesController
         [HttpDelete("{id}")]
         public async Task<IActionResult> DeleteSale(long id)
         {
-            var sale = await _context.Sales.FindAsync(id);
+            var sale = await _context.Sales.FirstOrDefaultAsync(e => e.Cuid == id);
             if (sale == null)
             {
                 return NotFound();

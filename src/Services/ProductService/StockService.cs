@@ -147,7 +147,7 @@ namespace LanroNia.Services.ProductService
                                     Groupid = reader["groupid"].ToString(),
                                     Masterplu = reader["masterplu"].ToString(),
                                     Recipe = Convert.ToBoolean(reader["recipe"]),
-                                    Nwsfcolour = Convert.ToDecimal(reader["recipe"]),
+                                    Nwsfcolour = Convert.ToDecimal(reader["nwsfcolour"]),
                                     Nwsbcolour = Convert.ToDecimal(reader["nwsbcolour"]),
                                     Nontaxable = Convert.ToBoolean(reader["nontaxable"]),
                                     Noreturn = Convert.ToBoolean(reader["noreturn"]),
@@ -402,13 +402,13 @@ namespace LanroNia.Services.ProductService
             var query =
      from s in _context.Stocks.AsNoTracking()
      where s.Branchcode == branchcode
-     join d in _context.Depts on new { s.Dept, s.Branchcode }
-         equals new { Dept = d.Code, d.Branchcode } into d_join
+     join d in _context.Departments on s.Dept
+         equals d.Id into d_join
      from dept in d_join.DefaultIfEmpty()
      select new
      {
          Stock = s,
-         Deptname = dept != null ? dept.Desc : "",
+         Deptname = dept != null ? dept.Deptname : "",
          EffectivePLU = s.EffectivePLU
      };
 
@@ -416,22 +416,22 @@ namespace LanroNia.Services.ProductService
             // and the caller can work out the number of pages.
             var totalCount = await query.CountAsync();
 
-            // Page is 1-based. For example, Page 3 with PageSize 20 skips 40 rows and takes rows
+            // PageNumber is 1-based. For example, PageNumber 3 with PageSize 20 skips 40 rows and takes rows
             // 41 to 60. No ordering is applied, so the rows on each page depend on the order the
             // database returns them in.
             var pageRows = await query
-                .Skip((paging.Page - 1) * paging.PageSize)
+                .Skip((paging.PageNumber - 1) * paging.PageSize)
                 .Take(paging.PageSize)
                 .ToListAsync();
 
             // Extract plus for batch join
             var pluList = pageRows.Select(x => x.EffectivePLU).ToList();
 
-            // Plu, Quantity and Location are read for every stock row of every branch. The PLU
+            // Plu, Quantity and Location are read for every location row of every branch. The PLU
             // filter is applied in memory afterwards, so this step's cost grows with the whole
             // table, not with the page size.
-            var locData = (await _context.Stocks
-                .Select(s => new { s.Plu, s.Quantity, s.Location })
+            var locData = (await _context.Stocklocations
+                .Select(s => new { s.Plu, s.Quantity, Location = s.Loccode })
                 .ToListAsync())
                 .Where(x => pluList.Contains(x.Plu))
                 .ToList();
@@ -463,12 +463,12 @@ namespace LanroNia.Services.ProductService
                 })
                 .ToList();
 
-            // Page and PageSize are echoed back unchanged from the request.
+            // PageNumber and PageSize are echoed back unchanged from the request.
             return new PagedResult<ProductListDto>
             {
                 Items = items,
                 TotalCount = totalCount,
-                Page = paging.Page,
+                PageNumber = paging.PageNumber,
                 PageSize = paging.PageSize
             };
         }

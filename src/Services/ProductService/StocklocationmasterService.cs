@@ -38,7 +38,7 @@ namespace LanroNia.Services.ProductService
         public async Task<Stocklocationmaster> CreateAsync(Stocklocationmaster model)
         {
             _context.Stocklocationmasters.Add(model);
-            await _db.SaveChangesAsync();
+            await _context.SaveChangesAsync();
             // Returns the same instance the caller passed in.
             return model;
         }
@@ -49,8 +49,8 @@ namespace LanroNia.Services.ProductService
             // A null result tells the caller no row had this id, and nothing is written.
             if (existing == null) return null;
 
-            _db.Entry(existing).CurrentValues.SetValues(model);
-            await _db.SaveChangesAsync();
+            _context.Entry(existing).CurrentValues.SetValues(model);
+            await _context.SaveChangesAsync();
             return existing;
         }
 
@@ -61,7 +61,7 @@ namespace LanroNia.Services.ProductService
             if (item == null) return false;
 
             _context.Stocklocationmasters.Remove(item);
-            await _db.SaveChangesAsync();
+            await _context.SaveChangesAsync();
             return true;
         }
     }

@@ -1,5 +1,4 @@
 using LanroNia.Data;
-using LanroNia.Services.TenantService.Contract;
 using Microsoft.EntityFrameworkCore;
 
 namespace LanroNia.Services.TenantService
