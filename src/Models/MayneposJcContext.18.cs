@@ -1,112 +1,112 @@
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
 namespace LanroNia.Models;
 
 public partial class MayneposJcContext : DbContext
 {
-    protected override void OnModelCreating(ModelBuilder modelBuilder)
+    private static void ConfigureStocksupplier(EntityTypeBuilder<Stocksupplier> entity)
     {
-    modelBuilder.Entity<Stocksupplier>(entity =>
-        {
-            // The surrogate key cuid identifies a row, so updates address it rather than the PLU
-            // and supplier pair.
-            entity.HasKey(e => e.Cuid);
+        // The surrogate key cuid identifies a row, so updates address it rather than the PLU
+        // and supplier pair.
+        entity.HasKey(e => e.Cuid);
 
-            entity.ToTable("stocksupplier");
+        entity.ToTable("stocksupplier");
 
-            // A PLU may be linked to many suppliers, but each supplier only once; inserting a
-            // second row for the same PLU and supplier code fails on this unique index.
-            entity.HasIndex(e => new { e.Plu, e.Suppcode }, "IX_stocksupplier").IsUnique();
+        // A PLU may be linked to many suppliers, but each supplier only once; inserting a
+        // second row for the same PLU and supplier code fails on this unique index.
+        entity.HasIndex(e => new { e.Plu, e.Suppcode }, "IX_stocksupplier").IsUnique();
 
-            entity.Property(e => e.Cuid).HasColumnName("cuid");
-            // EF Core leaves a bool equal to false out of the insert when a default is configured,
-            // so the database default of true applies and a new row cannot be inserted as
-            // inactive.
-            entity.Property(e => e.Active)
-                .HasDefaultValue(true)
-                .HasColumnName("active");
-            entity.Property(e => e.Casecost)
-                .HasColumnType("decimal(18, 2)")
-                .HasColumnName("casecost");
-            entity.Property(e => e.Caseqty)
-                .HasColumnType("decimal(18, 2)")
-                .HasColumnName("caseqty");
-            entity.Property(e => e.Margin)
-                .HasColumnType("decimal(18, 2)")
-                .HasColumnName("margin");
-            entity.Property(e => e.Plu)
-                .HasMaxLength(35)
-                .IsUnicode(false)
-                .HasColumnName("plu");
-            entity.Property(e => e.Preforder).HasColumnName("preforder");
-            entity.Property(e => e.Suppcode)
-                .HasMaxLength(10)
-                .IsUnicode(false)
-                .HasColumnName("suppcode");
-            entity.Property(e => e.Unitcost)
-                .HasColumnType("decimal(18, 2)")
-                .HasColumnName("unitcost");
-        });
-    modelBuilder.Entity<Stocktakedet>(entity =>
-        {
-            // A composite key allows each PLU only once per stock take; recounting an item must
-            // update its row, not add another.
-            entity.HasKey(e => new { e.Stkid, e.Plu });
+        entity.Property(e => e.Cuid).HasColumnName("cuid");
+        // EF Core leaves a bool equal to false out of the insert when a default is configured,
+        // so the database default of true applies and a new row cannot be inserted as
+        // inactive.
+        entity.Property(e => e.Active)
+            .HasDefaultValue(true)
+            .HasColumnName("active");
+        entity.Property(e => e.Casecost)
+            .HasColumnType("decimal(18, 2)")
+            .HasColumnName("casecost");
+        entity.Property(e => e.Caseqty)
+            .HasColumnType("decimal(18, 2)")
+            .HasColumnName("caseqty");
+        entity.Property(e => e.Margin)
+            .HasColumnType("decimal(18, 2)")
+            .HasColumnName("margin");
+        entity.Property(e => e.Plu)
+            .HasMaxLength(35)
+            .IsUnicode(false)
+            .HasColumnName("plu");
+        entity.Property(e => e.Preforder).HasColumnName("preforder");
+        entity.Property(e => e.Suppcode)
+            .HasMaxLength(10)
+            .IsUnicode(false)
+            .HasColumnName("suppcode");
+        entity.Property(e => e.Unitcost)
+            .HasColumnType("decimal(18, 2)")
+            .HasColumnName("unitcost");
+    }
 
-            entity.ToTable("stocktakedet");
+    private static void ConfigureStocktakedet(EntityTypeBuilder<Stocktakedet> entity)
+    {
+        // A composite key allows each PLU only once per stock take; recounting an item must
+        // update its row, not add another.
+        entity.HasKey(e => new { e.Stkid, e.Plu });
 
-            entity.Property(e => e.Stkid).HasColumnName("stkid");
-            entity.Property(e => e.Plu)
-                .HasMaxLength(35)
-                .IsUnicode(false)
-                .HasColumnName("plu");
-                // Counts keep four decimal places, so fractional quantities such as weighed stock
-                // are kept; values of 10,000,000 or more do not fit decimal(11, 4).
-                entity.Property(e => e.Currentstock)
-                .HasColumnType("decimal(11, 4)")
-                .HasColumnName("currentstock");
-            entity.Property(e => e.Stkcount)
-                .HasColumnType("decimal(11, 4)")
-                .HasColumnName("stkcount");
-        });
-    modelBuilder.Entity<Stocktakehdr>(entity =>
-        {
-            entity.HasKey(e => e.Stkid);
+        entity.ToTable("stocktakedet");
 
-            entity.ToTable("stocktakehdr");
+        entity.Property(e => e.Stkid).HasColumnName("stkid");
+        entity.Property(e => e.Plu)
+            .HasMaxLength(35)
+            .IsUnicode(false)
+            .HasColumnName("plu");
+            // Counts keep four decimal places, so fractional quantities such as weighed stock
+            // are kept; values of 10,000,000 or more do not fit decimal(11, 4).
+            entity.Property(e => e.Currentstock)
+            .HasColumnType("decimal(11, 4)")
+            .HasColumnName("currentstock");
+        entity.Property(e => e.Stkcount)
+            .HasColumnType("decimal(11, 4)")
+            .HasColumnName("stkcount");
+    }
 
-            // Stock take ids are never generated by the database, so callers must assign a unique
-            // stkid before insert or the save fails.
-            entity.Property(e => e.Stkid)
-                .ValueGeneratedNever()
-                .HasColumnName("stkid");
-            entity.Property(e => e.Comments)
-                .HasMaxLength(250)
-                .IsUnicode(false)
-                .HasColumnName("comments");
-            entity.Property(e => e.Ddate)
-                .HasColumnType("datetime")
-                .HasColumnName("ddate");
-            entity.Property(e => e.Lastupdated)
-                .HasDefaultValueSql("(getdate())")
-                .HasColumnType("datetime")
-                .HasColumnName("lastupdated");
-            entity.Property(e => e.Loccode)
-                .HasMaxLength(10)
-                .IsUnicode(false)
-                .HasColumnName("loccode");
-            entity.Property(e => e.Status)
-                .HasMaxLength(20)
-                .IsUnicode(false)
-                .HasColumnName("status");
-            entity.Property(e => e.Stkref)
-                .HasMaxLength(10)
-                .IsUnicode(false)
-                .HasColumnName("stkref");
-            entity.Property(e => e.Updatedby)
-                .HasMaxLength(20)
-                .IsUnicode(false)
-                .HasColumnName("updatedby");
-        });
+    private static void ConfigureStocktakehdr(EntityTypeBuilder<Stocktakehdr> entity)
+    {
+        entity.HasKey(e => e.Stkid);
+
+        entity.ToTable("stocktakehdr");
+
+        // Stock take ids are never generated by the database, so callers must assign a unique
+        // stkid before insert or the save fails.
+        entity.Property(e => e.Stkid)
+            .ValueGeneratedNever()
+            .HasColumnName("stkid");
+        entity.Property(e => e.Comments)
+            .HasMaxLength(250)
+            .IsUnicode(false)
+            .HasColumnName("comments");
+        entity.Property(e => e.Ddate)
+            .HasColumnType("datetime")
+            .HasColumnName("ddate");
+        entity.Property(e => e.Lastupdated)
+            .HasDefaultValueSql("(getdate())")
+            .HasColumnType("datetime")
+            .HasColumnName("lastupdated");
+        entity.Property(e => e.Loccode)
+            .HasMaxLength(10)
+            .IsUnicode(false)
+            .HasColumnName("loccode");
+        entity.Property(e => e.Status)
+            .HasMaxLength(20)
+            .IsUnicode(false)
+            .HasColumnName("status");
+        entity.Property(e => e.Stkref)
+            .HasMaxLength(10)
+            .IsUnicode(false)
+            .HasColumnName("stkref");
+        entity.Property(e => e.Updatedby)
+            .HasMaxLength(20)
+            .IsUnicode(false)
+            .HasColumnName("updatedby");
     }
 }

@@ -1,4 +1,5 @@
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
 #nullable disable
 
@@ -6,18 +7,12 @@ namespace LanroNia.Models
 {
     public partial class MayneposJcContext : DbContext
     {
-
-
-
         /// <summary>
         /// Maps the read-only stock view; this partial runs alongside the generated model setup in
         /// the other half of the context class, so keep names and types matching the database
         /// rather than the generated code.
         /// </summary>
-        partial void OnModelCreatingPartial(ModelBuilder modelBuilder)
-        {
-        
-        modelBuilder.Entity<VwStock>(entity =>
+        private static void ConfigureVwStock(EntityTypeBuilder<VwStock> entity)
         {
             // A view has no primary key, so entities are never tracked and cannot be saved through
             // SaveChanges; reads only.
@@ -178,7 +173,6 @@ namespace LanroNia.Models
             // decimal(4, 2) caps the rate at 99.99, so it is held as a percentage like 20.00, not
             // a fraction like 0.20.
             entity.Property(e => e.Vatrate).HasColumnType("decimal(4, 2)").HasColumnName("vatrate");
-        });
         }
     }
 }

@@ -1,10 +1,9 @@
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
 namespace LanroNia.Models;
 public partial class MayneposJcContext : DbContext
 {
-protected override void OnModelCreating(ModelBuilder modelBuilder)
-{
-modelBuilder.Entity<Company>(entity =>
+private static void ConfigureCompany(EntityTypeBuilder<Company> entity)
 {
 // Company has no key, so EF Core never tracks its rows: it can be queried but not updated or
 // deleted through this context, and duplicate rows are not prevented.
@@ -17,8 +16,9 @@ entity.Property(e => e.Days).HasMaxLength(255).IsUnicode(false).HasColumnName("d
 // comparison has to happen in code that reads them.
 entity.Property(e => e.Licdate).HasMaxLength(255).IsUnicode(false).HasColumnName("licdate");
 entity.Property(e => e.Licence).HasMaxLength(255).IsUnicode(false).HasColumnName("licence");
-        });
-modelBuilder.Entity<Condiment>(entity =>
+}
+
+private static void ConfigureCondiment(EntityTypeBuilder<Condiment> entity)
 {
 entity.ToTable("condiment");
 // The unique index on Title makes a second condiment with the same title fail on SaveChanges;
@@ -61,6 +61,5 @@ entity.Property(e => e.Option7).HasMaxLength(30).IsUnicode(false).HasColumnName(
 entity.Property(e => e.Option8).HasMaxLength(30).IsUnicode(false).HasColumnName("option8");
 entity.Property(e => e.Option9).HasMaxLength(30).IsUnicode(false).HasColumnName("option9");
 entity.Property(e => e.Title).HasMaxLength(30).IsUnicode(false).HasColumnName("title");
-        });
-    }
+}
 }

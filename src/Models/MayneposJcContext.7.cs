@@ -8,28 +8,6 @@ namespace LanroNia.Models;
 public partial class MayneposJcContext : DbContext
 {
     /// <summary>
-    /// The parameterless constructor makes no backup attempt; only the options constructor does.
-    /// </summary>
-    public MayneposJcContext()
-    {
-    }
-    /// <summary>
-    /// Every context built through this constructor first attempts a backup of "MayneposJc"; since
-    /// a context is typically created per request, that call runs on each construction, not once
-    /// per process.
-    /// </summary>
-    public MayneposJcContext(DbContextOptions<MayneposJcContext> options) : base(options)
-    {
-        // Any exception from the backup is swallowed, so a failed backup never stops the context
-        // from being created and gives no sign to the caller.
-        try
-        {
-            SQLDirector.BackupDB("MayneposJc", null);
-        }
-        catch { }
-    }
-
-    /// <summary>
     /// Maps Deliveryitem onto the "deliveryitem" table. Column names are lower case because SQL
     /// Server matches them as given, except Stock and ImportDate, noted below.
     /// </summary>

@@ -138,5 +138,7 @@ public partial class MayneposJcContext : DbContext
                 .IsUnicode(false)
                 .HasColumnName("sSize");
         });
+
+        modelBuilder.Entity<VwStock>(ConfigureVwStock);
     }
 }

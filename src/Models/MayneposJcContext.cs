@@ -7,6 +7,7 @@ public partial class MayneposJcContext : DbContext
     /// <summary>
     /// EF Core's design-time tooling and hand-written `new` calls use this constructor. With no
     /// options passed, the connection comes entirely from OnConfiguring below.
+    /// The parameterless constructor makes no backup attempt; only the options constructor does.
     /// </summary>
     public MayneposJcContext()
     {
@@ -15,10 +16,20 @@ public partial class MayneposJcContext : DbContext
     /// <summary>
     /// This is the constructor dependency injection uses. The options it carries are applied first,
     /// and OnConfiguring still runs on top of them afterwards.
+    /// Every context built through this constructor first attempts a backup of "MayneposJc"; since
+    /// a context is typically created per request, that call runs on each construction, not once
+    /// per process.
     /// </summary>
     public MayneposJcContext(DbContextOptions<MayneposJcContext> options)
         : base(options)
     {
+        // Any exception from the backup is swallowed, so a failed backup never stops the context
+        // from being created and gives no sign to the caller.
+        try
+        {
+            SQLDirector.BackupDB("MayneposJc", null);
+        }
+        catch { }
     }
 
     /// <summary>
@@ -302,13 +313,159 @@ public partial class MayneposJcContext : DbContext
     public virtual DbSet<VwStock> VwStocks { get; set; }
 
     /// <summary>
-    /// This runs on every context instance, including ones built from injected options, and it
-    /// applies this connection unconditionally. A connection configured in the options is therefore
-    /// replaced by this one. Changing the target database requires editing this call, not just the
-    /// registration. Trusted_Connection makes SQL Server authenticate as the Windows identity the
-    /// process runs under, so that account needs rights on the database. TrustServerCertificate
-    /// makes the client accept the server's certificate without validating its chain.
+    /// This runs on every context instance, including ones built from injected options, but it
+    /// applies this fallback connection only when the options carry none, so the connection the
+    /// program registers is kept. Trusted_Connection makes SQL Server authenticate as the Windows
+    /// identity the process runs under, so that account needs rights on the database.
+    /// TrustServerCertificate makes the client accept the server's certificate without validating
+    /// its chain.
     /// </summary>
     protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
-        => optionsBuilder.UseSqlServer("Server=pos-db.example;Database=MAYNEPOS_JC;Trusted_Connection=True;TrustServerCertificate=True");
+    {
+        if (!optionsBuilder.IsConfigured)
+        {
+            optionsBuilder.UseSqlServer("Server=pos-db.example;Database=MAYNEPOS_JC;Trusted_Connection=True;TrustServerCertificate=True");
+        }
+    }
+
+    /// <summary>
+    /// Builds the model from the pieces of this partial class: each entity is configured by its
+    /// own method in the file that maps it.
+    /// </summary>
+    protected override void OnModelCreating(ModelBuilder modelBuilder)
+    {
+        modelBuilder.Entity<Alertdoc>(ConfigureAlertdoc);
+        modelBuilder.Entity<Allsale>(ConfigureAllsale);
+        modelBuilder.Entity<Allsalestender>(ConfigureAllsalestender);
+        modelBuilder.Entity<Allsalestender1>(ConfigureAllsalestender1);
+        modelBuilder.Entity<Allstock>(ConfigureAllstock);
+        modelBuilder.Entity<Batchexpiry>(ConfigureBatchexpiry);
+        modelBuilder.Entity<Branchinfo>(ConfigureBranchinfo);
+        modelBuilder.Entity<Company>(ConfigureCompany);
+        modelBuilder.Entity<Condiment>(ConfigureCondiment);
+        modelBuilder.Entity<Country>(ConfigureCountry);
+        modelBuilder.Entity<Creditnote>(ConfigureCreditnote);
+        modelBuilder.Entity<Creditnotealloc>(ConfigureCreditnotealloc);
+        modelBuilder.Entity<Creditnoteline>(ConfigureCreditnoteline);
+        modelBuilder.Entity<Customer>(ConfigureCustomer);
+        modelBuilder.Entity<Customeraccount>(ConfigureCustomeraccount);
+        modelBuilder.Entity<Customeraccountlayaway>(ConfigureCustomeraccountlayaway);
+        modelBuilder.Entity<Customeraccountpayment>(ConfigureCustomeraccountpayment);
+        modelBuilder.Entity<Customeraccountrev>(ConfigureCustomeraccountrev);
+        modelBuilder.Entity<Customerdeposit>(ConfigureCustomerdeposit);
+        modelBuilder.Entity<Customerloyalty>(ConfigureCustomerloyalty);
+        modelBuilder.Entity<Customerloyplan>(ConfigureCustomerloyplan);
+        modelBuilder.Entity<Customerudf>(ConfigureCustomerudf);
+        modelBuilder.Entity<Deliveryhdr>(ConfigureDeliveryhdr);
+        modelBuilder.Entity<Deliveryitem>(ConfigureDeliveryitem);
+        modelBuilder.Entity<Department>(ConfigureDepartment);
+        modelBuilder.Entity<Drycleancollection>(ConfigureDrycleancollection);
+        modelBuilder.Entity<Etludfmap>(ConfigureEtludfmap);
+        modelBuilder.Entity<Layaway>(ConfigureLayaway);
+        modelBuilder.Entity<Loyaltybeneficiary>(ConfigureLoyaltybeneficiary);
+        modelBuilder.Entity<Loyaltycard>(ConfigureLoyaltycard);
+        modelBuilder.Entity<Loyaltymember>(ConfigureLoyaltymember);
+        modelBuilder.Entity<Loyaltyredeemtran>(ConfigureLoyaltyredeemtran);
+        modelBuilder.Entity<Loyaltyreferrer>(ConfigureLoyaltyreferrer);
+        modelBuilder.Entity<Loyaltytran>(ConfigureLoyaltytran);
+        modelBuilder.Entity<Loybeneficiaryredeem>(ConfigureLoybeneficiaryredeem);
+        modelBuilder.Entity<Loymemberbeneficiary>(ConfigureLoymemberbeneficiary);
+        modelBuilder.Entity<Noteshistory>(ConfigureNoteshistory);
+        modelBuilder.Entity<Operator>(ConfigureOperator);
+        modelBuilder.Entity<Operatorpermission>(ConfigureOperatorpermission);
+        modelBuilder.Entity<Paymentbutton>(ConfigurePaymentbutton);
+        modelBuilder.Entity<Permissiontype>(ConfigurePermissiontype);
+        modelBuilder.Entity<Poheader>(ConfigurePoheader);
+        modelBuilder.Entity<Polineitem>(ConfigurePolineitem);
+        modelBuilder.Entity<Porecheader>(ConfigurePorecheader);
+        modelBuilder.Entity<Poreclineitem>(ConfigurePoreclineitem);
+        modelBuilder.Entity<Prodgroup>(ConfigureProdgroup);
+        modelBuilder.Entity<Promotion>(ConfigurePromotion);
+        modelBuilder.Entity<Promotionproduct>(ConfigurePromotionproduct);
+        modelBuilder.Entity<Receiptheadertrailer>(ConfigureReceiptheadertrailer);
+        modelBuilder.Entity<Region>(ConfigureRegion);
+        modelBuilder.Entity<Salcurrency>(ConfigureSalcurrency);
+        modelBuilder.Entity<Sale>(ConfigureSale);
+        modelBuilder.Entity<Saleserial>(ConfigureSaleserial);
+        modelBuilder.Entity<Salesheader>(ConfigureSalesheader);
+        modelBuilder.Entity<Salesorder>(ConfigureSalesorder);
+        modelBuilder.Entity<Salesorderline>(ConfigureSalesorderline);
+        var cr = new cr();
+        modelBuilder.Entity<Salesorderpayment>(cr.vv);
+        modelBuilder.Entity<Salesprompt>(cr.vw);
+        modelBuilder.Entity<Salespromptinfo>(cr.vx);
+        modelBuilder.Entity<Salestender>(ConfigureSalestender);
+        modelBuilder.Entity<Salesudf>(ConfigureSalesudf);
+        modelBuilder.Entity<SchemaInfo>(ConfigureSchemaInfo);
+        modelBuilder.Entity<ScopeConfig>(ConfigureScopeConfig);
+        modelBuilder.Entity<ScopeInfo>(ConfigureScopeInfo);
+        modelBuilder.Entity<ScreenTitle>(ConfigureScreenTitle);
+        modelBuilder.Entity<Stock>(ConfigureStock);
+        modelBuilder.Entity<Stockadjust>(ConfigureStockadjust);
+        modelBuilder.Entity<StockadjustItem>(ConfigureStockadjustItem);
+        modelBuilder.Entity<Stockissue>(ConfigureStockissue);
+        modelBuilder.Entity<Stocklocation>(ConfigureStocklocation);
+        modelBuilder.Entity<Stocklocationmaster>(ConfigureStocklocationmaster);
+        modelBuilder.Entity<Stocknewcode>(ConfigureStocknewcode);
+        modelBuilder.Entity<Stockplubase>(ConfigureStockplubase);
+        modelBuilder.Entity<Stockserial>(ConfigureStockserial);
+        modelBuilder.Entity<Stocksupplier>(ConfigureStocksupplier);
+        modelBuilder.Entity<Stocktakedet>(ConfigureStocktakedet);
+        modelBuilder.Entity<Stocktakehdr>(ConfigureStocktakehdr);
+        modelBuilder.Entity<Stocktransaction>(ConfigureStocktransaction);
+        modelBuilder.Entity<Stocktransactionaudit>(ConfigureStocktransactionaudit);
+        modelBuilder.Entity<Stocktransactiondel>(ConfigureStocktransactiondel);
+        modelBuilder.Entity<Stocktransheader>(ConfigureStocktransheader);
+        modelBuilder.Entity<Stocktransheaderdel>(ConfigureStocktransheaderdel);
+        modelBuilder.Entity<Stockudf>(ConfigureStockudf);
+        modelBuilder.Entity<Stockvariableweight>(ConfigureStockvariableweight);
+        modelBuilder.Entity<Supplier>(ConfigureSupplier);
+        modelBuilder.Entity<Supplierudf>(ConfigureSupplierudf);
+        modelBuilder.Entity<Template>(ConfigureTemplate);
+        modelBuilder.Entity<Terminal>(ConfigureTerminal);
+        modelBuilder.Entity<Transacttype>(ConfigureTransacttype);
+        modelBuilder.Entity<TsDataImport>(ConfigureTsDataImport);
+        modelBuilder.Entity<TsEodcurrency>(ConfigureTsEodcurrency);
+        modelBuilder.Entity<TsEodlog>(ConfigureTsEodlog);
+        modelBuilder.Entity<TsEodlogReconcile>(ConfigureTsEodlogReconcile);
+        modelBuilder.Entity<TsUdf01>(ConfigureTsUdf01);
+        modelBuilder.Entity<TsUdf02>(ConfigureTsUdf02);
+        modelBuilder.Entity<TsUdf03>(ConfigureTsUdf03);
+        modelBuilder.Entity<TsUdf04>(ConfigureTsUdf04);
+        modelBuilder.Entity<TsUdf05>(ConfigureTsUdf05);
+        modelBuilder.Entity<TsUdf06>(ConfigureTsUdf06);
+        modelBuilder.Entity<TsUdf07>(ConfigureTsUdf07);
+        modelBuilder.Entity<TsUdf08>(ConfigureTsUdf08);
+        modelBuilder.Entity<TsUdf09>(ConfigureTsUdf09);
+        modelBuilder.Entity<TsUdf10>(ConfigureTsUdf10);
+        modelBuilder.Entity<Tseodhistory>(ConfigureTseodhistory);
+        modelBuilder.Entity<Tslookuptype>(ConfigureTslookuptype);
+        modelBuilder.Entity<Tslookupvalue>(ConfigureTslookupvalue);
+        modelBuilder.Entity<Tsparameter>(ConfigureTsparameter);
+        modelBuilder.Entity<Tsparametergroup>(ConfigureTsparametergroup);
+        modelBuilder.Entity<Tsparametergroupitem>(ConfigureTsparametergroupitem);
+        modelBuilder.Entity<Tsplustore>(ConfigureTsplustore);
+        modelBuilder.Entity<Tsschedule>(ConfigureTsschedule);
+        modelBuilder.Entity<Tsscheduletable>(ConfigureTsscheduletable);
+        modelBuilder.Entity<Tssysmodel>(ConfigureTssysmodel);
+        modelBuilder.Entity<Tsudfprop>(ConfigureTsudfprop);
+        modelBuilder.Entity<TzCespermission>(ConfigureTzCespermission);
+        modelBuilder.Entity<TzCesuser>(ConfigureTzCesuser);
+        modelBuilder.Entity<TzCesuserGroup>(ConfigureTzCesuserGroup);
+        modelBuilder.Entity<TzCesuserGroupPermission>(ConfigureTzCesuserGroupPermission);
+        modelBuilder.Entity<TzCesuserGroupPerson>(ConfigureTzCesuserGroupPerson);
+        modelBuilder.Entity<VSale>(ConfigureVSale);
+        modelBuilder.Entity<VSalestender>(ConfigureVSalestender);
+        modelBuilder.Entity<Vatcode>(ConfigureVatcode);
+        modelBuilder.Entity<Vcmsattendance>(ConfigureVcmsattendance);
+        modelBuilder.Entity<Vcmsnextofkin>(ConfigureVcmsnextofkin);
+        modelBuilder.Entity<Vcmspayment>(ConfigureVcmspayment);
+        modelBuilder.Entity<Vcmspersonaldetail>(ConfigureVcmspersonaldetail);
+        modelBuilder.Entity<VwButton27>(ConfigureVwButton27);
+
+        // Runs last so that partial-class additions can override anything configured above.
+        OnModelCreatingPartial(modelBuilder);
+    }
+
+    partial void OnModelCreatingPartial(ModelBuilder modelBuilder);
 }

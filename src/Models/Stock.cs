@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace LanroNia.Models;
 
@@ -170,4 +171,11 @@ public partial class Stock
     /// All flags in this class are bool?; treat null explicitly.
     /// </summary>
     public bool? Varitem { get; set; }
+
+    /// <summary>
+    /// The code whose stocklocation rows hold this item's quantity: Masterplu when it is set,
+    /// otherwise Plu. Worked out in memory; there is no such column.
+    /// </summary>
+    [NotMapped]
+    public string EffectivePLU => string.IsNullOrEmpty(Masterplu) ? Plu : Masterplu;
 }

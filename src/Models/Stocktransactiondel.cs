@@ -1,0 +1,6 @@
+namespace LanroNia.Models;
+
+public partial class Stocktransactiondel
+{
+    public int TranslineId { get; set; }
+}

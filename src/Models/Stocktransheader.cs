@@ -1,0 +1,6 @@
+namespace LanroNia.Models;
+
+public partial class Stocktransheader
+{
+    public int Tranno { get; set; }
+}

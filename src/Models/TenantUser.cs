@@ -1,0 +1,6 @@
+namespace LanroNia.Models;
+
+public partial class TenantUser
+{
+    public int Id { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace LanroNia.Models;
+
+public partial class Tsscheduletable
+{
+    public string Tablename { get; set; } = null!;
+}

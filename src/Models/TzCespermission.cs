@@ -1,0 +1,8 @@
+namespace LanroNia.Models;
+
+public partial class TzCespermission
+{
+    public int Permissionid { get; set; }
+
+    public int Scopeid { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace LanroNia.Models;
+
+public partial class TzCesuser
+{
+    public int Userid { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace LanroNia.Models;
+
+public partial class TzCesuserGroup
+{
+    public int Groupid { get; set; }
+}

@@ -1,0 +1,5 @@
+namespace LanroNia.Models;
+
+public partial class Vcmspersonaldetail
+{
+}

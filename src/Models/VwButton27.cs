@@ -1,0 +1,62 @@
+using System;
+
+namespace LanroNia.Models;
+
+public partial class VwButton27
+{
+    public string? Backcolour { get; set; }
+
+    public bool? Bold { get; set; }
+
+    public int? Buttongroupid { get; set; }
+
+    public string? Cpicture { get; set; }
+
+    public DateTime? Dupdated { get; set; }
+
+    public string? Font { get; set; }
+
+    public string? Forecolour { get; set; }
+
+    public decimal? Height { get; set; }
+
+    public int? Icol { get; set; }
+
+    public int Id { get; set; }
+
+    public string? Info { get; set; }
+
+    public int? Irow { get; set; }
+
+    public bool? Italic { get; set; }
+
+    public bool? LAdmin { get; set; }
+
+    public bool? Lactive { get; set; }
+
+    public string? Line1 { get; set; }
+
+    public string? Line2 { get; set; }
+
+    public string? Line3 { get; set; }
+
+    public string? Mterminals { get; set; }
+
+    public decimal? Nbuttonh { get; set; }
+
+    public decimal? Nbuttonno { get; set; }
+
+    public decimal? Nbuttonw { get; set; }
+
+    public decimal? Npageno { get; set; }
+
+    public string? Password { get; set; }
+
+    public string? Photo { get; set; }
+
+    public decimal? Size { get; set; }
+
+    public bool? Visible { get; set; }
+
+    public decimal? Width { get; set; }
+}
