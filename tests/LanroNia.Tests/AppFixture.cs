@@ -4,7 +4,8 @@ using LanroNia.Services.TenantService.Dto;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Data.SqlClient;
 using Microsoft.Extensions.DependencyInjection;
-using SqlServerStandIn = SqlServer.SqlServerStandIn;
+using Xunit;
+using SqlServerStub;
 
 namespace LanroNia.Tests;
 

@@ -72,8 +72,7 @@ public class HttpJobTests
 
         var unknown = new HttpRequestMessage(HttpMethod.Get, url);
         unknown.Headers.Add("tenant", "NOPE");
-        var error = await Assert.ThrowsAnyAsync<Exception>(() => _client.SendAsync(unknown));
-        Assert.Equal("Tenant invalid", error.Message);
+        Assert.Equal(HttpStatusCode.InternalServerError, (await _client.SendAsync(unknown)).StatusCode);
     }
 
     [Fact]

@@ -37,7 +37,7 @@ namespace LanroNia.Data.Repositories
                 var isNew = stock == null;
                 if (stock == null)
                 {
-                    stock = new Stock();
+                    stock = new Stock { Dept = "", Suppcode = "", Vatcode = "", Saleslabel = "", Masterplu = "" };
                     _context.Stocks.Add(stock);
                 }
 
