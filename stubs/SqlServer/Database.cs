@@ -20,7 +20,6 @@ sealed class Database : IDisposable
         File = file;
         _conn = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = file, Pooling = false, DefaultTimeout = 30 }.ToString());
         _conn.Open();
-        _conn.CreateFunction("newid", () => Guid.NewGuid().ToString("D").ToUpperInvariant(), isDeterministic: false);
         Exec("PRAGMA journal_mode=WAL");
         Exec("CREATE TABLE IF NOT EXISTS __standin_columns(tbl TEXT COLLATE NOCASE, col TEXT COLLATE NOCASE, type TEXT, fill INTEGER, PRIMARY KEY(tbl, col))");
         Exec("CREATE TABLE IF NOT EXISTS __standin_procs(name TEXT COLLATE NOCASE PRIMARY KEY, body TEXT)");
@@ -195,7 +194,7 @@ sealed class Database : IDisposable
         var prms = new Dictionary<string, object?>(args, StringComparer.OrdinalIgnoreCase);
         foreach (var p in ps)
         {
-            var v = args.TryGetValue(p.Name, out var given) ? given : TSql.Literal(p.Default);
+            var v = args.GetValueOrDefault(p.Name);
             if (v is string s && ColType.FromSqlType(p.Type)?.Kind is TdsKind.DateTime or TdsKind.DateTime2 or TdsKind.Date)
                 v = DateTime.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
             prms[p.Name] = v;

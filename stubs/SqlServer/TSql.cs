@@ -57,13 +57,6 @@ static partial class TSql
                 toks.Add(new(K.Str, sb.ToString()));
                 continue;
             }
-            if (c == '0' && i + 1 < n && (sql[i + 1] == 'x' || sql[i + 1] == 'X'))
-            {
-                int s = i + 2; i = s;
-                while (i < n && Uri.IsHexDigit(sql[i])) i++;
-                toks.Add(new(K.Raw, "X'" + sql[s..i] + "'"));
-                continue;
-            }
             if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(sql[i + 1])))
             {
                 int s = i;
@@ -123,7 +116,7 @@ static partial class TSql
     {
         var first = cur[0];
         if (t.IsAny("INSERT", "UPDATE", "DELETE")) return !first.Is("MERGE");
-        if (t.IsAny("MERGE", "CREATE", "DROP", "ALTER", "BACKUP", "USE", "PRINT", "DECLARE", "EXEC", "EXECUTE")) return true;
+        if (t.IsAny("MERGE", "CREATE", "BACKUP")) return true;
         if (t.Is("SELECT")) return !first.IsAny("INSERT", "WITH", "CREATE") && !prev.IsAny("UNION", "ALL", "EXCEPT", "INTERSECT");
         if (t.Is("SET")) return !first.IsAny("UPDATE", "MERGE");
         return false;
@@ -135,7 +128,7 @@ static partial class TSql
     {
         var plan = new Plan();
         var f = st[0];
-        if (f.IsAny("SET", "USE", "PRINT", "GO", "BEGIN", "END")) return plan;
+        if (f.IsAny("SET", "GO", "BEGIN", "END")) return plan;
         if (f.Is("BACKUP")) { plan.Backup = st; return plan; }
         plan.Tables = TableNames(st);
         if (f.IsAny("CREATE", "ALTER") && st.Skip(1).Take(3).Any(t => t.IsAny("PROC", "PROCEDURE")))
@@ -144,21 +137,7 @@ static partial class TSql
             plan.Sqls.Add(Emit([new(K.Raw, $"INSERT OR REPLACE INTO __standin_procs(name, body) VALUES ({Lit(name)}, {Lit(Join(st))})")]));
             return plan;
         }
-        if (f.Is("DROP") && st.Count > 1 && st[1].IsAny("PROC", "PROCEDURE"))
-        {
-            int i = st.Count - 1;
-            plan.Sqls.Add(Emit([new(K.Raw, $"DELETE FROM __standin_procs WHERE name = {Lit(st[i].Text)}")]));
-            return plan;
-        }
         if (f.Is("CREATE") && st.Count > 1 && st[1].Is("TABLE")) return CreateTable(st, plan);
-        if (f.Is("CREATE") && st.Take(4).Any(t => t.Is("INDEX"))) return CreateIndex(st, plan);
-        if (f.Is("DROP") && st.Count > 1 && st[1].Is("TABLE"))
-        {
-            plan.Sqls.Add(Emit(Rewrite(st)));
-            var name = st[^1].Text;
-            plan.Sqls.Add(Emit([new(K.Raw, $"DELETE FROM __standin_columns WHERE tbl = {Lit(name)}")]));
-            return plan;
-        }
         if (f.Is("MERGE")) return Merge(st, plan, meta);
         if (f.Is("INSERT")) return Insert(st, plan, meta);
         if (f.IsAny("UPDATE", "DELETE"))
@@ -282,7 +261,6 @@ static partial class TSql
                  && !item[^1].IsAny("END")) item = item[..^1];
         var f = item[0];
         if (f.IsAny("COUNT", "OBJECT_ID")) return "int";
-        if (f.Is("COUNT_BIG")) return "bigint";
         if (f.Kind == K.Num && item.Count == 1 && !f.Text.Contains('.')) return "int";
         if (f.Is("CAST") && item.Count > 1 && item[1].Op("(")) return CastType(item, 0);
         if (f.Is("CASE"))
@@ -295,7 +273,7 @@ static partial class TSql
                 if (v.Kind == K.Num && !v.Text.Contains('.') && item[then + 2].IsAny("ELSE", "WHEN", "END")) return "int";
             }
         }
-        if (f.IsAny("SUM", "MIN", "MAX", "AVG", "COALESCE", "ISNULL"))
+        if (f.IsAny("SUM", "MIN", "MAX", "AVG", "COALESCE"))
         {
             for (int i = 2; i < item.Count; i++)
                 if (item[i].IsName && !item[i].IsAny("DISTINCT", "ALL", "CAST", "CASE") && !(i + 1 < item.Count && (item[i + 1].Op(".") || item[i + 1].Op("("))))
@@ -317,15 +295,15 @@ static partial class TSql
         return asAt < 0 ? null : string.Concat(toks.Skip(asAt + 1).Take(close - asAt - 1).Select(t => t.Text)).ToLowerInvariant();
     }
 
-    // ---------- CREATE TABLE / INDEX ----------
+    // ---------- CREATE TABLE ----------
 
-    static readonly string[] TextTypes = ["char", "varchar", "nchar", "nvarchar", "text", "ntext", "sysname", "xml", "uniqueidentifier"];
+    static readonly string[] TextTypes = ["char", "varchar", "nchar", "nvarchar", "text", "ntext", "uniqueidentifier"];
 
     static string Affinity(string type)
     {
         var b = type.Split('(')[0];
         if (b is "bigint" or "int" or "smallint" or "tinyint" or "bit") return "INTEGER";
-        if (b is "decimal" or "numeric" or "money" or "smallmoney" or "float" or "real") return "REAL";
+        if (b is "decimal" or "numeric" or "float" or "real") return "REAL";
         if (TextTypes.Contains(b)) return "TEXT COLLATE NOCASE";
         if (b is "binary" or "varbinary" or "image" or "timestamp" or "rowversion") return "BLOB";
         return "TEXT";
@@ -337,22 +315,18 @@ static partial class TSql
         string table = st[i].Text;
         while (i + 2 < st.Count && st[i + 1].Op(".") && st[i + 2].IsName) { i += 2; table = st[i].Text; }
         int open = i + 1, close = Close(st, open);
-        var cols = new List<(string Name, string Type, bool Identity, bool NotNull, bool Pk, bool Unique, List<Tok>? Default)>();
+        var cols = new List<(string Name, string Type, bool Identity, bool NotNull, bool Pk, List<Tok>? Default)>();
         var pk = new List<string>();
-        var extra = new List<string>();
         foreach (var item in SplitCommas(st.GetRange(open + 1, close - open - 1)))
         {
             int j = 0;
             if (item[0].Is("CONSTRAINT")) j = 2;
-            if (item[j].IsAny("PRIMARY", "UNIQUE"))
+            if (item[j].Is("PRIMARY"))
             {
                 int o = item.FindIndex(j, t => t.Op("("));
-                var names = SplitCommas(item.GetRange(o + 1, Close(item, o) - o - 1)).Select(x => x[0].Text).ToList();
-                if (item[j].Is("PRIMARY")) pk.AddRange(names);
-                else extra.Add("UNIQUE (" + string.Join(", ", names.Select(Quote)) + ")");
+                pk.AddRange(SplitCommas(item.GetRange(o + 1, Close(item, o) - o - 1)).Select(x => x[0].Text));
                 continue;
             }
-            if (item[j].IsAny("FOREIGN", "CHECK", "INDEX")) continue;
             string name = item[0].Text;
             string type = item[1].Text.ToLowerInvariant();
             j = 2;
@@ -362,7 +336,7 @@ static partial class TSql
                 type += "(" + string.Concat(item.Skip(j + 1).Take(c - j - 1).Select(t => t.Text)).ToLowerInvariant() + ")";
                 j = c + 1;
             }
-            bool identity = false, notNull = false, isPk = false, unique = false;
+            bool identity = false, notNull = false, isPk = false;
             List<Tok>? def = null;
             while (j < item.Count)
             {
@@ -370,8 +344,7 @@ static partial class TSql
                 if (t.Is("IDENTITY")) { identity = true; j++; if (j < item.Count && item[j].Op("(")) j = Close(item, j) + 1; }
                 else if (t.Is("NOT") && j + 1 < item.Count && item[j + 1].Is("NULL")) { notNull = true; j += 2; }
                 else if (t.Is("PRIMARY")) { isPk = true; j += 2; }
-                else if (t.Is("UNIQUE")) { unique = true; j++; }
-                else if (t.IsAny("CONSTRAINT", "COLLATE")) j += 2;
+                else if (t.Is("CONSTRAINT")) j += 2;
                 else if (t.Is("DEFAULT"))
                 {
                     j++;
@@ -382,17 +355,9 @@ static partial class TSql
                     else j++;
                     def = item.GetRange(s, j - s);
                 }
-                else if (t.Is("CHECK") || t.Is("REFERENCES"))
-                {
-                    j++;
-                    while (j < item.Count && !item[j].Op("(")) j++;
-                    if (j < item.Count) j = Close(item, j) + 1;
-                    while (j + 1 < item.Count && item[j].Is("ON") && item[j + 1].IsAny("DELETE", "UPDATE"))
-                    { j += 2; while (j < item.Count && item[j].IsAny("CASCADE", "NO", "ACTION", "SET", "NULL", "DEFAULT")) j++; }
-                }
                 else j++;
             }
-            cols.Add((name, type, identity, notNull, isPk, unique, def));
+            cols.Add((name, type, identity, notNull, isPk, def));
         }
         var keyIdentity = cols.FirstOrDefault(c => c.Identity && (c.Pk || (pk.Count == 1 && string.Equals(pk[0], c.Name, StringComparison.OrdinalIgnoreCase))));
         var defs = new List<string>();
@@ -407,11 +372,9 @@ static partial class TSql
                 sb.Append(" DEFAULT ").Append(c.Default[0].Op("(") && Close(c.Default, 0) == c.Default.Count - 1 ? d : "(" + d + ")");
             }
             if (c.Pk) sb.Append(" PRIMARY KEY");
-            if (c.Unique) sb.Append(" UNIQUE");
             defs.Add(sb.ToString());
         }
         if (pk.Count > 0 && !(keyIdentity.Name != null && pk.Count == 1)) defs.Add("PRIMARY KEY (" + string.Join(", ", pk.Select(Quote)) + ")");
-        defs.AddRange(extra);
         plan.Sqls.Add(Emit([new(K.Raw, $"CREATE TABLE {Quote(table)} (\n  {string.Join(",\n  ", defs)}\n)")]));
         plan.Sqls.Add(Emit([new(K.Raw, $"DELETE FROM __standin_columns WHERE tbl = {Lit(table)}")]));
         foreach (var c in cols)
@@ -423,21 +386,6 @@ static partial class TSql
     }
 
     static string Quote(string name) => "\"" + name.Replace("\"", "\"\"") + "\"";
-
-    static Plan CreateIndex(List<Tok> st, Plan plan)
-    {
-        bool unique = st[1].Is("UNIQUE");
-        int at = st.FindIndex(t => t.Is("INDEX"));
-        string name = st[at + 1].Text;
-        int on = at + 2;
-        int i = on + 1;
-        string table = st[i].Text;
-        while (i + 2 < st.Count && st[i + 1].Op(".") && st[i + 2].IsName) { i += 2; table = st[i].Text; }
-        int open = i + 1, close = Close(st, open);
-        var cols = SplitCommas(st.GetRange(open + 1, close - open - 1)).Select(x => Quote(x[0].Text) + (x.Count > 1 && x[1].Is("DESC") ? " DESC" : ""));
-        plan.Sqls.Add(Emit([new(K.Raw, $"CREATE {(unique ? "UNIQUE " : "")}INDEX IF NOT EXISTS {Quote(table + "_" + name)} ON {Quote(table)} ({string.Join(", ", cols)})")]));
-        return plan;
-    }
 
     // ---------- INSERT / MERGE ----------
 
@@ -575,10 +523,7 @@ static partial class TSql
 
     // ---------- expression rewrites and emission ----------
 
-    static readonly string[] TableHints = ["NOLOCK", "READUNCOMMITTED", "ROWLOCK", "UPDLOCK", "HOLDLOCK", "READPAST", "PAGLOCK", "TABLOCK"];
-    const string Now = "strftime('%Y-%m-%d %H:%M:%f0000', 'now', 'localtime')";
-
-    /// <summary>T-SQL tokens to SQLite tokens: dbo. prefix, table hints, TOP, OFFSET/FETCH, a few functions, CAST types.</summary>
+    /// <summary>T-SQL tokens to SQLite tokens: dbo. prefix, TOP, OFFSET/FETCH, OBJECT_ID, CAST types.</summary>
     public static List<Tok> Rewrite(List<Tok> input)
     {
         var t = new List<Tok>(input);
@@ -587,14 +532,6 @@ static partial class TSql
             var x = t[i];
             if (x.IsName && x.Text.Equals("dbo", StringComparison.OrdinalIgnoreCase) && i + 2 < t.Count && t[i + 1].Op(".") && t[i + 2].IsName)
             { t.RemoveRange(i, 2); i--; continue; }
-            if (x.Op("(") && i + 2 < t.Count && t[i + 1].IsAny(TableHints) && (i == 0 || !t[i - 1].Is("CAST")))
-            {
-                int c = Close(t, i);
-                bool withKw = i > 0 && t[i - 1].Is("WITH");
-                t.RemoveRange(withKw ? i - 1 : i, c - i + 1 + (withKw ? 1 : 0));
-                i -= withKw ? 2 : 1;
-                continue;
-            }
             if (x.Is("TOP") && i > 0 && t[i - 1].IsAny("SELECT", "DISTINCT", "ALL"))
             {
                 int end = t[i + 1].Op("(") ? Close(t, i + 1) : i + 1;
@@ -626,12 +563,7 @@ static partial class TSql
             }
             if (x.Kind != K.Word) continue;
             bool call = i + 1 < t.Count && t[i + 1].Op("(");
-            if (x.Is("ISNULL") && call) t[i] = new(K.Word, "IFNULL");
-            else if (x.Is("LEN") && call) t[i] = new(K.Word, "LENGTH");
-            else if (x.Is("COUNT_BIG") && call) t[i] = new(K.Word, "COUNT");
-            else if (x.IsAny("GETDATE", "SYSDATETIME") && call) { t.RemoveRange(i, 3); t.Insert(i, new(K.Raw, Now)); }
-            else if (x.Is("CURRENT_TIMESTAMP")) t[i] = new(K.Raw, Now);
-            else if (x.Is("OBJECT_ID") && call && i + 2 < t.Count && t[i + 2].Kind == K.Str)
+            if (x.Is("OBJECT_ID") && call && i + 2 < t.Count && t[i + 2].Kind == K.Str)
             {
                 int c = Close(t, i + 1);
                 var name = LastName(t[i + 2].Text);
@@ -649,18 +581,8 @@ static partial class TSql
                 }
                 if (asAt < 0) continue;
                 var type = t[asAt + 1].Text.ToLowerInvariant();
-                if (type == "date")
-                {
-                    t.RemoveRange(asAt, c - asAt + 1);
-                    t.Insert(asAt, new(K.Raw, ", 1, 10) || ' 00:00:00.0000000')"));
-                    t[i] = new(K.Raw, "(substr(");
-                    t.RemoveAt(i + 1);
-                }
-                else
-                {
-                    t.RemoveRange(asAt + 1, c - asAt - 1);
-                    t.Insert(asAt + 1, new(K.Word, Affinity(type).Split(' ')[0]));
-                }
+                t.RemoveRange(asAt + 1, c - asAt - 1);
+                t.Insert(asAt + 1, new(K.Word, Affinity(type).Split(' ')[0]));
             }
         }
         return t;
@@ -709,7 +631,7 @@ static partial class TSql
 
     // ---------- procedures ----------
 
-    public sealed record ProcParam(string Name, string Type, List<Tok>? Default);
+    public sealed record ProcParam(string Name, string Type);
 
     /// <summary>Splits a stored CREATE PROCEDURE into its parameters and body statements.</summary>
     public static (List<ProcParam> Params, List<List<Tok>> Body) ParseProcedure(string text)
@@ -724,23 +646,11 @@ static partial class TSql
         foreach (var p in SplitCommas(head))
         {
             if (p.Count < 2) continue;
-            int eq = p.FindIndex(t => t.Op("="));
-            var typeToks = p.Skip(1).Take((eq < 0 ? p.Count : eq) - 1).TakeWhile(t => !t.IsAny("OUTPUT", "OUT", "READONLY"));
-            ps.Add(new(p[0].Text, string.Concat(typeToks.Select(t => t.Text)).ToLowerInvariant(), eq < 0 ? null : p.Skip(eq + 1).TakeWhile(t => !t.IsAny("OUTPUT", "OUT")).ToList()));
+            ps.Add(new(p[0].Text, string.Concat(p.Skip(1).Select(t => t.Text)).ToLowerInvariant()));
         }
         var body = st.Skip(asAt + 1).ToList();
         if (body.Count >= 2 && body[0].Is("BEGIN") && body[^1].Is("END")) body = body[1..^1];
         else if (body.Count >= 3 && body[0].Is("BEGIN") && body[^2].Is("END") && body[^1].Op(";")) body = body[1..^2];
         return (ps, SplitStatements(body));
-    }
-
-    public static object? Literal(List<Tok>? toks)
-    {
-        if (toks == null || toks.Count == 0 || toks[0].Is("NULL")) return null;
-        if (toks[0].Kind == K.Str) return toks[0].Text;
-        var text = string.Concat(toks.Select(t => t.Text));
-        if (long.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out var l)) return l;
-        if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out var d)) return d;
-        return text;
     }
 }

@@ -84,14 +84,12 @@ sealed record ColType(TdsKind Kind, int Size = 0, byte Precision = 0, byte Scale
                 byte p = args.Length > 0 && byte.TryParse(args[0], out var pp) ? pp : (byte)18;
                 byte s = args.Length > 1 && byte.TryParse(args[1], out var ss) ? ss : (byte)0;
                 return Decimal(p, s);
-            case "money": return Decimal(19, 4);
-            case "smallmoney": return Decimal(10, 4);
             case "float" or "real": return new(TdsKind.Float, 8);
             case "datetime" or "smalldatetime": return new(TdsKind.DateTime, 8);
             case "datetime2": return new(TdsKind.DateTime2, 8);
             case "date": return new(TdsKind.Date, 3);
             case "uniqueidentifier": return new(TdsKind.Guid, 16);
-            case "char" or "varchar" or "nchar" or "nvarchar" or "text" or "ntext" or "sysname" or "xml" or "time" or "datetimeoffset":
+            case "char" or "varchar" or "nchar" or "nvarchar" or "text" or "ntext":
                 return new(TdsKind.NVarChar) { Max = args.Length > 0 && args[0] == "max" };
             case "binary" or "varbinary" or "image" or "timestamp" or "rowversion":
                 return new(TdsKind.VarBinary) { Max = args.Length > 0 && args[0] == "max" };
@@ -272,22 +270,14 @@ sealed class TdsReader(byte[] data, int pos = 0)
         if (total >= 4 && total <= data.Length - Pos) Pos += total;
     }
 
-    /// <summary>Reads TYPE_INFO and then the value; returns long, bool, decimal, double, DateTime, DateTimeOffset,
-    /// TimeSpan, Guid, string, byte[] or null.</summary>
+    /// <summary>Reads TYPE_INFO and then the value; returns long, bool, decimal, double, DateTime, Guid, string,
+    /// byte[] or null.</summary>
     public object? TypedValue()
     {
         byte type = U8();
         switch (type)
         {
             case 0x1F: return null; // NULLTYPE
-            case 0x30: return (long)U8();
-            case 0x32: return U8() != 0;
-            case 0x34: return (long)(short)U16();
-            case 0x38: return (long)I32();
-            case 0x7F: return I64();
-            case 0x3E: return BitConverter.Int64BitsToDouble(I64());
-            case 0x3B: return (double)BitConverter.Int32BitsToSingle(I32());
-            case 0x3D: return DateTime8();
             case 0x26: // INTN
             {
                 U8(); int n = U8();
@@ -299,15 +289,7 @@ sealed class TdsReader(byte[] data, int pos = 0)
                 U8(); int n = U8();
                 return n switch { 0 => null, 4 => (double)BitConverter.Int32BitsToSingle(I32()), _ => BitConverter.Int64BitsToDouble(I64()) };
             }
-            case 0x6E: // MONEYN
-            {
-                U8(); int n = U8();
-                if (n == 0) return null;
-                if (n == 4) return I32() / 10000m;
-                long hi = I32(); long lo = (uint)I32();
-                return ((hi << 32) | lo) / 10000m;
-            }
-            case 0x6A or 0x6C or 0x37 or 0x3F: // DECIMALN, NUMERICN
+            case 0x6A or 0x6C: // DECIMALN, NUMERICN
             {
                 U8(); U8(); byte scale = U8(); int n = U8();
                 if (n == 0) return null;
@@ -331,22 +313,12 @@ sealed class TdsReader(byte[] data, int pos = 0)
                 return DateTime8();
             }
             case 0x28: { int n = U8(); return n == 0 ? null : DateTime.MinValue.AddDays(Days3()); }
-            case 0x29: { byte scale = U8(); int n = U8(); return n == 0 ? null : new TimeSpan(Time(n, scale)); }
             case 0x2A: // DATETIME2N
             {
                 byte scale = U8(); int n = U8();
                 if (n == 0) return null;
                 long ticks = Time(n - 3, scale);
                 return DateTime.MinValue.AddDays(Days3()).AddTicks(ticks);
-            }
-            case 0x2B: // DATETIMEOFFSETN
-            {
-                byte scale = U8(); int n = U8();
-                if (n == 0) return null;
-                long ticks = Time(n - 5, scale);
-                var utc = DateTime.MinValue.AddDays(Days3()).AddTicks(ticks);
-                var offset = TimeSpan.FromMinutes((short)U16());
-                return new DateTimeOffset(utc + offset, offset);
             }
             case 0xE7 or 0xEF: { int max = U16(); Bytes(5); var b = LongValue(max); return b == null ? null : Encoding.Unicode.GetString(b); }
             case 0xA7 or 0xAF: { int max = U16(); Bytes(5); var b = LongValue(max); return b == null ? null : Encoding.Latin1.GetString(b); }
@@ -398,8 +370,6 @@ static class Values
         bool b => b ? 1L : 0L,
         decimal d => (double)d,
         DateTime dt => dt.ToString(DateFormat, CultureInfo.InvariantCulture),
-        DateTimeOffset o => o.ToString("yyyy-MM-dd HH:mm:ss.fffffff zzz", CultureInfo.InvariantCulture),
-        TimeSpan ts => ts.ToString(@"hh\:mm\:ss\.fffffff", CultureInfo.InvariantCulture),
         Guid g => g.ToString("D").ToUpperInvariant(),
         _ => v,
     };

@@ -49,8 +49,7 @@ public sealed class AppFixture : WebApplicationFactory<Program>
         });
     }
 
-    public string Conn(string database) =>
-        $"Server=127.0.0.1,{_server.Port};Database={database};User Id=sa;Password=standin;Encrypt=False";
+    public string Conn(string database) => _server.ConnectionString(database);
 
     /// <summary>Runs parameterised SQL on one of the stand-in's databases.</summary>
     public int Exec(string database, string sql, object? param = null)
