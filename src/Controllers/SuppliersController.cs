@@ -42,7 +42,7 @@ namespace LanroNia.Controllers
             try
             {
 
-                var WMsprocessedItems = _masterRepo.ImportSupplier(supplierData, true);
+                var WMsprocessedItems = _masterRepo.ImportSupplier(supplierData, mayneconnect);
 
                 return Ok(new
                 {

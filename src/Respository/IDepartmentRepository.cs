@@ -5,9 +5,9 @@ namespace LanroNia.Respository
     public interface IDepartmentRepository
     {
         public Task<IEnumerable<Department>> GetDeparments();
-        public Task<Department> GetDepartment(int id);
-        public Task<Department> InsertDepartmentAsync(Stock stock);
-        public Task UpdateDepartment(int id, Stock stock);
-        public Task DeleteDepartment(int id);
+        public Task<Department> GetDepartment(string id);
+        public Task<Department> InsertDepartmentAsync(Department department);
+        public Task UpdateDepartment(string id, Department department);
+        public Task DeleteDepartment(string id);
     }
 }

@@ -131,7 +131,7 @@ public class HttpJobTests
         Assert.Equal(1, without.GetProperty("newRecords").GetInt32());
         Assert.Equal("OLD", _app.Query<string>("MAYNEPOS_JC", "SELECT supp FROM stock WHERE plu = 'SUP-P1'").Single());
 
-        var with = await Json(await _client.PostAsJsonAsync("/api/Suppliers/ProcessSupplierData", new[]
+        var with = await Json(await _client.PostAsJsonAsync("/api/Suppliers/ProcessSupplierData?mayneconnect=true", new[]
         {
             new { Suppcode = "SUP-A", Suppname = "Alpha two", Plu = "SUP-P1" },
             new { Suppcode = "SUP-B", Suppname = "Beta", Plu = "SUP-P2" },

@@ -52,6 +52,9 @@ public class ServiceTests
         Assert.True(added.Id > 0);
         Assert.Equal(new[] { "SS-1" }, stock.GetAllProducts("SS").Select(s => s.Plu));
         Assert.Equal("one", (await stock.GetStock("SS-1", "SS"))!.Desc);
+        var search = (StockService)stock;
+        Assert.Equal(new[] { "SS-1" }, search.GetProductSearchResult("SS", "SS-", "on", "").Select(s => s.Plu));
+        Assert.Empty(search.GetProductSearchResult("SS", "", "two", ""));
 
         Assert.True(await stock.UpdateStockAsync(new Stock { Id = added.Id, Desc = "renamed" }));
         var read = await Service<IStockService>();
@@ -85,7 +88,7 @@ public class ServiceTests
     {
         _app.Exec(Db, "INSERT INTO department (id, deptname) VALUES ('PG-D', 'Groceries')");
         _app.Exec(Db, "INSERT INTO stock (branchcode, plu, dept, masterplu) VALUES ('PG', 'PG-1', 'PG-D', NULL), ('PG', 'PG-2', 'PG-D', 'PG-M'), ('PG', 'PG-3', NULL, NULL)");
-        _app.Exec(Db, "INSERT INTO stocklocation (plu, batchnumber, branchcode, loccode, bin, quantity, unitcost) VALUES ('PG-M', '', 'PG', 'L2', '', 5, 0), ('PG-1', '', 'PG', 'L1', '', 4, 0)");
+        _app.Exec(Db, "INSERT INTO stocklocation (plu, batchnumber, branchcode, loccode, bin, quantity, unitcost) VALUES ('PG-1', '', 'PGX', 'LX', '', 9, 0), ('PG-M', '', 'PG', 'L2', '', 5, 0), ('PG-1', '', 'PG', 'L1', '', 4, 0)");
         var stock = await Service<IStockService>();
 
         var page = await stock.GetProductsWithQtyAsync("PG", new ProductQuery(), new PagingParams { PageNumber = 1, PageSize = 10 });

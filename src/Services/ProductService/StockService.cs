@@ -184,7 +184,10 @@ namespace LanroNia.Services.ProductService
 
         public IEnumerable<Stock> GetProductSearchResult(string branchcode, string plu, string description, string dept)
         {
-            var q = _context.Stocks.Where(x => x.Branchcode == branchcode).ToList();
+            var q = _context.Stocks.Where(x => x.Branchcode == branchcode
+                && (string.IsNullOrEmpty(plu) || x.Plu.Contains(plu))
+                && (string.IsNullOrEmpty(description) || x.Desc.Contains(description))
+                && (string.IsNullOrEmpty(dept) || x.Dept == dept)).ToList();
 
 
             return q;
@@ -427,10 +430,11 @@ namespace LanroNia.Services.ProductService
             // Extract plus for batch join
             var pluList = pageRows.Select(x => x.EffectivePLU).ToList();
 
-            // Plu, Quantity and Location are read for every location row of every branch. The PLU
-            // filter is applied in memory afterwards, so this step's cost grows with the whole
-            // table, not with the page size.
+            // Plu, Quantity and Location are read for every location row of the branch. The PLU
+            // filter is applied in memory afterwards, so this step's cost grows with the branch's
+            // rows, not with the page size.
             var locData = (await _context.Stocklocations
+                .Where(s => s.Branchcode == branchcode)
                 .Select(s => new { s.Plu, s.Quantity, Location = s.Loccode })
                 .ToListAsync())
                 .Where(x => pluList.Contains(x.Plu))

@@ -38,9 +38,8 @@ namespace LanroNia.Services.TenantService
                 {
                     var applicationDbContext = serviceScope.ServiceProvider.GetRequiredService<ApplicationDbContext>();
 
-                    // Migrate runs only when the database already has applied migrations; a
-                    // database with none is left as is.
-                    if (applicationDbContext.Database.GetAppliedMigrations().Any())
+                    // Migrate runs only when the database has migrations still to apply.
+                    if (applicationDbContext.Database.GetPendingMigrations().Any())
                     {
                         Console.ForegroundColor = ConsoleColor.Blue;
                         Console.WriteLine("Applying ApplicationDB Migration for new '" + request.TenantCode + "' tenant.");
