@@ -15,7 +15,7 @@ public partial class MayneposJcContext : DbContext
 
     /// <summary>
     /// This is the constructor dependency injection uses. The options it carries are applied first,
-    /// and OnConfiguring still runs on top of them afterwards.
+    /// and OnConfiguring still runs afterwards, but keeps the connection they carry.
     /// Every context built through this constructor first attempts a backup of "MayneposJc"; since
     /// a context is typically created per request, that call runs on each construction, not once
     /// per process.
