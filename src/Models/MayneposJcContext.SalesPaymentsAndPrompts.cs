@@ -1,16 +1,17 @@
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
 namespace LanroNia.Models
 {
     public partial class MayneposJcContext : DbContext
     {
-        private sealed partial class cr
+        private sealed partial class SalesMappings
         {
             /// <summary>
             /// Configures the salesorderpayment table. The key is Cuid alone, so one order can have
             /// any number of payment rows, found through the non-unique Ordnum index.
             /// </summary>
-            internal void vv(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder<Salesorderpayment> entity)
+            internal void ConfigureSalesorderpayment(EntityTypeBuilder<Salesorderpayment> entity)
             {
                 entity.HasKey(e => e.Cuid);
 
@@ -83,7 +84,7 @@ namespace LanroNia.Models
             /// Configures the salesprompt table. The key constraint name PK_SALESPROMPTDATA must
             /// match the database for migrations to line up.
             /// </summary>
-            internal void vw(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder<Salesprompt> entity)
+            internal void ConfigureSalesprompt(EntityTypeBuilder<Salesprompt> entity)
             {
                 entity.HasKey(e => e.Id)
                     .HasName("PK_SALESPROMPTDATA");
@@ -131,7 +132,7 @@ namespace LanroNia.Models
             /// Configures the salespromptinfo table. No HasKey call is made, so EF Core's
             /// convention picks Id as the key.
             /// </summary>
-            internal void vx(Microsoft.EntityFrameworkCore.Metadata.Builders.EntityTypeBuilder<Salespromptinfo> entity)
+            internal void ConfigureSalespromptinfo(EntityTypeBuilder<Salespromptinfo> entity)
             {
                 entity.ToTable("salespromptinfo");
 

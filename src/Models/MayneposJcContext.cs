@@ -390,10 +390,10 @@ public partial class MayneposJcContext : DbContext
         modelBuilder.Entity<Salesheader>(ConfigureSalesheader);
         modelBuilder.Entity<Salesorder>(ConfigureSalesorder);
         modelBuilder.Entity<Salesorderline>(ConfigureSalesorderline);
-        var cr = new cr();
-        modelBuilder.Entity<Salesorderpayment>(cr.vv);
-        modelBuilder.Entity<Salesprompt>(cr.vw);
-        modelBuilder.Entity<Salespromptinfo>(cr.vx);
+        var salesMappings = new SalesMappings();
+        modelBuilder.Entity<Salesorderpayment>(salesMappings.ConfigureSalesorderpayment);
+        modelBuilder.Entity<Salesprompt>(salesMappings.ConfigureSalesprompt);
+        modelBuilder.Entity<Salespromptinfo>(salesMappings.ConfigureSalespromptinfo);
         modelBuilder.Entity<Salestender>(ConfigureSalestender);
         modelBuilder.Entity<Salesudf>(ConfigureSalesudf);
         modelBuilder.Entity<SchemaInfo>(ConfigureSchemaInfo);
