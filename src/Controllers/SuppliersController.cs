@@ -42,14 +42,14 @@ namespace LanroNia.Controllers
             try
             {
 
-                var WMsprocessedItems = _masterRepo.ImportSupplier(supplierData, mayneconnect);
+                var processedItems = _masterRepo.ImportSupplier(supplierData, mayneconnect);
 
                 return Ok(new
                 {
                     success = true,
-                    message = $"Successfully processed {WMsprocessedItems.Count()} items",
-                    newRecords = WMsprocessedItems.Count(x => x.IsNew),
-                    processedItems = WMsprocessedItems
+                    message = $"Successfully processed {processedItems.Count()} items",
+                    newRecords = processedItems.Count(x => x.IsNew),
+                    processedItems = processedItems
                 });
 
            
@@ -67,14 +67,14 @@ namespace LanroNia.Controllers
             try
             {
 
-                var WMsprocessedItems = _masterRepo.ImportSupplier(supplierData, false);
+                var processedItems = _masterRepo.ImportSupplier(supplierData, false);
 
                 return Ok(new
                 {
                     success = true,
-                    message = $"Successfully processed {WMsprocessedItems.Count()} items",
-                    newRecords = WMsprocessedItems.Count(x => x.IsNew),
-                    processedItems = WMsprocessedItems
+                    message = $"Successfully processed {processedItems.Count()} items",
+                    newRecords = processedItems.Count(x => x.IsNew),
+                    processedItems = processedItems
                 });
             }
             catch (Exception ex)

@@ -30,12 +30,12 @@ namespace LanroNia.Services
 
         public async Task<DashboardData> GetDashboardDataAsync(string branchcode, string startdate, string endDate)
         {
-            var _objData = new DashboardData();
-            var _tenantConnection = _context.CurrentTenantConnectionString;
+            var dashboardData = new DashboardData();
+            var tenantConnection = _context.CurrentTenantConnectionString;
 
             // With no resolved tenant connection the result is an empty DashboardData, not an
             // error.
-            if (!string.IsNullOrEmpty(_tenantConnection))
+            if (!string.IsNullOrEmpty(tenantConnection))
             {
                 var param = new DynamicParameters();
                 param.Add("@branchcode", branchcode, DbType.String, ParameterDirection.Input);
@@ -44,22 +44,22 @@ namespace LanroNia.Services
                 param.Add("@startdate", startdate, DbType.DateTime, ParameterDirection.Input);
                 param.Add("@enddate", endDate, DbType.DateTime, ParameterDirection.Input);
 
-                using (var con = new SqlConnection(_tenantConnection))
+                using (var con = new SqlConnection(tenantConnection))
                 {
                     await con.OpenAsync();
 
                     // The procedure must return summary rows first and product rows second; the
                     // reads below consume the result sets in that order.
-                    var x = await SqlMapper.QueryMultipleAsync(con, SQLConfig.GetDashboardData, param, commandType: CommandType.StoredProcedure);
-                    _objData.SummaryData = x.Read<SummaryData>().ToList();
-                    _objData.Product = x.Read<Product>().ToList();
+                    var results = await SqlMapper.QueryMultipleAsync(con, SQLConfig.GetDashboardData, param, commandType: CommandType.StoredProcedure);
+                    dashboardData.SummaryData = results.Read<SummaryData>().ToList();
+                    dashboardData.Product = results.Read<Product>().ToList();
 
-                    return _objData;
+                    return dashboardData;
                 }
             }
             else
             {
-                return _objData;
+                return dashboardData;
             }
         }
     }

@@ -11,13 +11,13 @@ namespace LanroNia.Services.ProductService
     public class StocklocationmasterService : IStocklocationmasterService
     {
         private readonly ApplicationDbContext _context;
-        private readonly TenantDbContext _db;
+        private readonly TenantDbContext _tenantContext;
         private readonly IConfiguration _configuration;
         private readonly IServiceProvider _serviceProvider;
         public StocklocationmasterService(ApplicationDbContext context, TenantDbContext tenantcontext, IConfiguration configuration, IServiceProvider serviceProvider)
         {
             _context = context;
-            _db = tenantcontext;
+            _tenantContext = tenantcontext;
             _configuration = configuration;
             _serviceProvider = serviceProvider;
         }
