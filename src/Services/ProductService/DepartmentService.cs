@@ -26,9 +26,7 @@ namespace LanroNia.Services.ProductService
         {
             // Loads every department with no filter or paging; an empty table yields an empty
             // list.
-            var department = _context.Departments.ToList();
-
-            return department;
+            return _context.Departments.ToList();
         }
     }
 }

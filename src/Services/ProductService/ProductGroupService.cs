@@ -24,17 +24,13 @@ namespace LanroNia.Services.ProductService
 
         public async Task<IEnumerable<Prodgroup>> GetAllAsync()
         {
-            var products = await _context.ProdGroups.ToListAsync();
-
-            return products;
+            return await _context.ProdGroups.ToListAsync();
         }
 
         public async Task<Prodgroup?> GetByIdAsync(int id)
         {
             // FindAsync returns a tracked entity, or null when no row has that key.
-            var product = await _context.ProdGroups.FindAsync(id);
-
-            return product;
+            return await _context.ProdGroups.FindAsync(id);
         }
         public async Task<Prodgroup> InsertAsync(Prodgroup dto)
         {

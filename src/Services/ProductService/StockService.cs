@@ -39,10 +39,7 @@ namespace LanroNia.Services.ProductService
         /// </summary>
         public IEnumerable<Stock> GetAllProducts(string branchcode)
         {
-            var q = _context.Stocks.Where(x => x.Branchcode == branchcode).ToList();
-
-
-            return q;
+            return _context.Stocks.Where(x => x.Branchcode == branchcode).ToList();
         }
 
         /// <summary>
@@ -53,7 +50,7 @@ namespace LanroNia.Services.ProductService
         public async Task<Stock> GetProductByStockCode(string stockcode, string branchcode, bool usealtplu = false, bool defloc = true)
         {
 
-            var q = new Stock();
+            var stock = new Stock();
             // This is the tenant connection string, not the one the EF context was built with for
             // the other methods.
             var connectionString = _context.CurrentTenantConnectionString;
@@ -75,7 +72,7 @@ namespace LanroNia.Services.ProductService
                         conn.Open();
                         using (SqlDataReader? reader = cmd.ExecuteReader())
                         {
-                            // Each row overwrites q, so if the procedure returns several rows the
+                            // Each row overwrites stock, so if the procedure returns several rows the
                             // last one wins. If it returns none, the blank Stock from above is
                             // returned.
                             while (reader.Read())
@@ -85,7 +82,7 @@ namespace LanroNia.Services.ProductService
                                 // non-string column read here must therefore come back non-null
                                 // from the procedure, except importdate, which is checked
                                 // explicitly.
-                                var i = new Stock
+                                stock = new Stock
                                 {
                                     Id = Convert.ToInt32(reader["id"]),
                                     Branchcode = reader["branchcode"].ToString(),
@@ -157,19 +154,16 @@ namespace LanroNia.Services.ProductService
                                     Varitem = Convert.ToBoolean(reader["varitem"])
                                 };
 
-                                q = i;
-
-
                             }
                         }
                     }
                 }
 
-                // Both paths return q. It is either the mapped row or the blank default.
-                return q;
+                // Both paths return stock. It is either the mapped row or the blank default.
+                return stock;
             }
 
-            return q;
+            return stock;
         }
 
         /// <summary>
@@ -178,19 +172,15 @@ namespace LanroNia.Services.ProductService
         /// </summary>
         public async Task<Stock> GetStock(string stockcode, string branchcode)
         {
-            var q = await _context.Stocks.Where(x => x.Plu == stockcode && x.Branchcode == branchcode).FirstAsync();
-            return q;
+            return await _context.Stocks.Where(x => x.Plu == stockcode && x.Branchcode == branchcode).FirstAsync();
         }
 
         public IEnumerable<Stock> GetProductSearchResult(string branchcode, string plu, string description, string dept)
         {
-            var q = _context.Stocks.Where(x => x.Branchcode == branchcode
+            return _context.Stocks.Where(x => x.Branchcode == branchcode
                 && (string.IsNullOrEmpty(plu) || x.Plu.Contains(plu))
                 && (string.IsNullOrEmpty(description) || x.Desc.Contains(description))
                 && (string.IsNullOrEmpty(dept) || x.Dept == dept)).ToList();
-
-
-            return q;
         }
 
 
@@ -205,8 +195,7 @@ namespace LanroNia.Services.ProductService
         /// </summary>
         public async Task<IEnumerable<Stock>> GetAllStocksAsync()
         {
-            var q = await _context.Stocks.ToListAsync();
-            return q;
+            return await _context.Stocks.ToListAsync();
         }
 
         /// <summary>
@@ -215,8 +204,7 @@ namespace LanroNia.Services.ProductService
         /// </summary>
         public async Task<Stock?> GetStockByIdAsync(long id)
         {
-            var q = await _context.Stocks.FindAsync(id);
-            return q;
+            return await _context.Stocks.FindAsync(id);
         }
 
         /// <summary>

@@ -34,8 +34,7 @@ namespace LanroNia.Services.ProductService
         /// </summary>
         public IEnumerable<Supplier> GetSuppliers()
         {
-            var suppliers = _context.Suppliers.ToList();
-            return suppliers;
+            return _context.Suppliers.ToList();
 
         }
 

@@ -35,8 +35,7 @@ namespace LanroNia.Services.ProductService
         /// </summary>
         public IEnumerable<Vatcode> GetVATCodes()
         {
-            var vatCodes = _context.Vatcodes.ToList();
-            return vatCodes;
+            return _context.Vatcodes.ToList();
 
         }
 
