@@ -1,3 +1,0 @@
-namespace LanroNia.Services.ProductService.Dto
-{
-}
