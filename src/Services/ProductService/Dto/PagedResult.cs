@@ -2,16 +2,12 @@ using System.Collections.Generic;
 
 namespace LanroNia.Services.ProductService.Dto
 {
-    /// <summary>
-    /// ProductListDto here is a generic type parameter that shadows the class of the same name, so
-    /// Items can hold any type.
-    /// </summary>
-    public class PagedResult<ProductListDto>
+    public class PagedResult<T>
     {
         /// <summary>
         /// Items has no initialiser, so it stays null until assigned.
         /// </summary>
-        public List<ProductListDto> Items { get; set; }
+        public List<T> Items { get; set; }
         public int TotalCount { get; set; }
         public int PageNumber { get; set; }
         public int PageSize { get; set; }
