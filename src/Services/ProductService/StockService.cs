@@ -72,8 +72,8 @@ namespace LanroNia.Services.ProductService
                         conn.Open();
                         using (SqlDataReader? reader = cmd.ExecuteReader())
                         {
-                            // Each row overwrites stock, so if the procedure returns several rows the
-                            // last one wins. If it returns none, the blank Stock from above is
+                            // Each row overwrites stock, so if the procedure returns several rows
+                            // the last one wins. If it returns none, the blank Stock from above is
                             // returned.
                             while (reader.Read())
                             {
@@ -153,7 +153,6 @@ namespace LanroNia.Services.ProductService
                                     Importdate = reader["importdate"] != DBNull.Value ? (DateTime)reader["importdate"] : null,
                                     Varitem = Convert.ToBoolean(reader["varitem"])
                                 };
-
                             }
                         }
                     }
